@@ -80,7 +80,7 @@ public static class PlayerLoop
         Call("Start");
         Call("Update");
         Call("LateUpdate");
-        GameObject.scene.RemoveAll(g => g.due <= Time.time);
+        GameObject.DestroyDue();
     }
 
     static void Call(string methodName)

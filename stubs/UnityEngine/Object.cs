@@ -10,7 +10,7 @@ public class Object
     public static void Destroy(Object obj, float t = 0)
     {
         ((GameObject)obj).due = Time.time + t;
-        GameObject.scene.RemoveAll(g => g.due <= Time.time);
+        GameObject.DestroyDue();
     }
 
     public static T[] FindObjectsOfType<T>() where T : Object =>
@@ -59,6 +59,8 @@ public class GameObject : Object
     public bool activeSelf { get; private set; } = true;
     public Transform transform => GetComponent<Transform>();
     internal bool live => activeSelf && scene.Contains(this) && (transform.parent?.gameObject.live ?? true);
+
+    internal static void DestroyDue() => scene.RemoveAll(g => g.due <= Time.time);
 
     public static GameObject Find(string name) => scene.Find(g => g.name == name && g.live);
 
