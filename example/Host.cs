@@ -86,6 +86,7 @@ public static class Host
         camera.AddComponent<CameraController>().center = player;
         PlayerFire fire = player.AddComponent<PlayerFire>();
         fire.bulletPrefab = ball.gameObject;
+        fire.maxPower = 2;
         fire.powerMulti = 10;
         fire.pushbackForce = 0.1f;
         fire.bulletSpawn = new Transform[4];

@@ -55,9 +55,9 @@ public class GameTests
         Play("Fire1 dt=1", "");
         Assert.Equal(4, Balls());
         Assert.Equal(11, Get<Rigidbody>("Ball(Clone)").velocity.Length(), 3);
-        Assert.Equal(4.4, Get<Rigidbody>("Player").velocity.Length(), 3);
-        Play("dt=4");
-        Assert.Equal(0, Balls());
+        Play("Fire1 dt=4", "");
+        Assert.Equal(4, Balls());
+        Assert.Equal(12.4, Get<Rigidbody>("Player").velocity.Length(), 3);
     }
 
     [Fact]

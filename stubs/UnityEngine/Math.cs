@@ -52,5 +52,5 @@ public struct Quaternion
 public static class Mathf
 {
     public static int FloorToInt(float f) => (int)MathF.Floor(f);
-    public static int Min(int a, int b) => Math.Min(a, b);
+    public static T Min<T>(T a, T b) where T : System.Numerics.INumber<T> => T.Min(a, b);
 }

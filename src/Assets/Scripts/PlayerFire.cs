@@ -31,7 +31,7 @@ public class PlayerFire : MonoBehaviour
 
         if (Input.GetButton("Fire1"))
         {
-            power = power + Time.deltaTime;
+            power = Mathf.Min(power + Time.deltaTime, maxPower);
         }
 
         if (Input.GetButtonUp("Fire1"))
