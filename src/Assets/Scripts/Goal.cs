@@ -22,7 +22,7 @@ public class Goal : MonoBehaviour
                 !haveBeenTriggered
                 && collider.gameObject.name == "Player")
         {
-            var thing = Instantiate(endText, GameObject.Find("Canvas").transform, false);
+            Instantiate(endText, GameObject.Find("Canvas").transform, false);
             haveBeenTriggered = true;
         }
     }
