@@ -18,9 +18,9 @@ public class Enemy : MonoBehaviour
     {
     }
 
-    internal void Attack(int v)
+    internal void Attack(int damage)
     {
-        health -= v;
+        health -= damage;
         if (health <= 0)
         {
             Destroy(gameObject);
